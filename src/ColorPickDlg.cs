@@ -100,7 +100,7 @@ namespace museIniEditor
 
         /// <summary>
         /// Gives a contrast colour for text over org. Each channel below 128 becomes 255 and each
-        /// channel of 128 or more becomes 0. For example, (200, 50, 128) gives (0, 255, 0).
+        /// channel of 128 or more becomes 0. For example, (200, 50, 128) gives opaque (0, 255, 0).
         /// </summary>
         Color RvsColor(Color org)
         {
@@ -108,8 +108,8 @@ namespace museIniEditor
             int curR = (cDec >> 16) & 255;
             int curG = (cDec >> 8) & 255;
             int curB = cDec & 255;
-            // The result is built from zero, so each branch only sets its own channel or leaves it
-            // at 0.
+            // The channels are built from zero, so each branch only sets its own channel or leaves
+            // it at 0. The alpha is made opaque on return.
             cDec = 0;
             if (curR < 128)
                 cDec |= 255 << 16;
@@ -123,7 +123,7 @@ namespace museIniEditor
                 cDec |= 255;
             else
                 cDec &= 255 << 16 | 255 << 8;
-            return Color.FromArgb(cDec);
+            return Color.FromArgb(255, Color.FromArgb(cDec));
         }
 
 
@@ -190,7 +190,6 @@ namespace museIniEditor
                         ColorTranslator.ToWin32(Color.DodgerBlue),
                         ColorTranslator.ToWin32(Color.Gold),
                         ColorTranslator.ToWin32(Color.DarkGreen),
-                        ColorTranslator.ToWin32(Color.Black),
                     };
                     break;
                 case ColorPickItemEnum.NEEDLE1:

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -52,6 +53,8 @@ namespace museIniEditor.Tests
 
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.Equal(Target.ToArgb(), dlg.m_Color.ToArgb());
+            // The sample's label is readable: it has the opaque contrast colour of the sample.
+            Assert.Equal(Color.FromArgb(255, 255, 0, 0), Ui.Field<Label>(dlg, "txtSpuitColorCtl").ForeColor);
         }
 
         [Theory]
@@ -63,6 +66,77 @@ namespace museIniEditor.Tests
 
             Assert.Equal(DialogResult.Cancel, dlg.DialogResult);
             Assert.Equal(Original, dlg.m_Color);
+        }
+
+        [Fact]
+        public void ColorDialogOkGivesTheDialogsColour()
+        {
+            ColorPickDlg dlg = new ColorPickDlg();
+            dlg.m_Color = Original;
+            Color swatch = Color.Empty;
+            Ui.Run(() =>
+            {
+                Timer timer = new Timer();
+                timer.Interval = 1000;
+                timer.Tick += (s, e) =>
+                {
+                    // The user clicks the first base colour of Mono's colour dialog, then OK.
+                    timer.Stop();
+                    Form colorDlg = Application.OpenForms.Cast<Form>().Last();
+                    Control first = colorDlg.Controls.Cast<Control>().Single(c => c.Controls.Count > 0)
+                        .Controls.Cast<Control>().Where(c => c.GetType().Name == "SmallColorControl")
+                        .OrderBy(c => c.Top).ThenBy(c => c.Left).First();
+                    Point center = first.PointToScreen(new Point(first.Width / 2, first.Height / 2));
+                    using (Bitmap pixel = new Bitmap(1, 1))
+                    {
+                        Graphics.FromImage(pixel).CopyFromScreen(center, new Point(0, 0), new Size(1, 1));
+                        swatch = pixel.GetPixel(0, 0);
+                    }
+                    Ui.Xdotool("mousemove " + center.X + " " + center.Y + " click 1 sleep 0.3 mousemove "
+                        + Point(colorDlg.Controls.OfType<Button>().Single(b => b.Text == "OK")) + " click 1");
+                };
+                dlg.Shown += (s, e) =>
+                {
+                    timer.Start();
+                    Ui.Field<Button>(dlg, "btnColorDlgCtl").PerformClick();
+                };
+                dlg.ShowDialog();
+            });
+
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.NotEqual(Original.ToArgb(), swatch.ToArgb());
+            Assert.Equal(swatch.ToArgb(), dlg.m_Color.ToArgb());
+        }
+
+        [Fact]
+        public void EachPaletteHoldsSixteenColoursStartingWithTheCurrentOne()
+        {
+            Color current = Color.FromArgb(200, 10, 128);
+            var expectedFirst = new[]
+            {
+                new { Item = (ColorPickDlg.ColorPickItemEnum)0, First = current },
+                new { Item = ColorPickDlg.ColorPickItemEnum.LEDON, First = current },
+                new { Item = ColorPickDlg.ColorPickItemEnum.GAUGE1, First = current },
+                new { Item = ColorPickDlg.ColorPickItemEnum.CENTER2, First = Color.FromArgb(152, 58, 80) },
+            };
+            foreach (var expected in expectedFirst)
+            {
+                object[] args = { expected.Item, new ColorDialog(), current };
+                Ui.Call(new ColorPickDlg(), "initColorParette", args);
+                int[] custom = ((ColorDialog)args[1]).CustomColors;
+
+                Assert.Equal(16, custom.Length);
+                Assert.Equal(expected.First.B << 16 | expected.First.G << 8 | expected.First.R, custom[0]);
+            }
+        }
+
+        [Fact]
+        public void ContrastAndCentreColoursFollowTheirDocumentedExamples()
+        {
+            ColorPickDlg dlg = new ColorPickDlg();
+
+            Assert.Equal(Color.FromArgb(255, 0, 255, 0), Ui.Call(dlg, "RvsColor", Color.FromArgb(200, 50, 128)));
+            Assert.Equal(Color.FromArgb(255, 152, 58, 80), Ui.Call(dlg, "CalcNeedleCenterColor", Color.FromArgb(200, 10, 128)));
         }
     }
 }

@@ -54,5 +54,13 @@ namespace museIniEditor.Tests
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
+
+        /// <summary>
+        /// Calls a private method of a form; ref arguments come back in args.
+        /// </summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
     }
 }
