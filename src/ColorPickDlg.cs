@@ -269,7 +269,7 @@ namespace museIniEditor
             OriginalColorCtl.BackColor = m_Color;
             // The label over the original colour gets the contrast colour so it stays readable on
             // any background.
-            OriginalColorCtl.ForeColor = RvsColor(m_Color);
+            txtOriginalColorCtl.ForeColor = RvsColor(m_Color);
         }
         #endregion
         #region MouseHook Event

@@ -53,8 +53,9 @@ namespace museIniEditor.Tests
 
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.Equal(Target.ToArgb(), dlg.m_Color.ToArgb());
-            // The sample's label is readable: it has the opaque contrast colour of the sample.
+            // Both labels are readable: each has the opaque contrast colour of its background.
             Assert.Equal(Color.FromArgb(255, 255, 0, 0), Ui.Field<Label>(dlg, "txtSpuitColorCtl").ForeColor);
+            Assert.Equal(Color.FromArgb(255, 255, 255, 255), Ui.Field<Label>(dlg, "txtOriginalColorCtl").ForeColor);
         }
 
         [Theory]
