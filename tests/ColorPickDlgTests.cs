@@ -30,7 +30,7 @@ namespace museIniEditor.Tests
                     target.Show();
                     dlg.m_Color = Original;
                     dlg.m_DlgPos = new Point(50, 50);
-                    dlg.Shown += (s, e) => Ui.Xdotool("sleep 0.5 " + input
+                    dlg.Shown += (s, e) => Ui.Xdotool("sleep 1 " + input
                         .Replace("{box}", Point(Ui.Field<Control>(dlg, "SPCurStnCtl")))
                         .Replace("{cancel}", Point(Ui.Field<Control>(dlg, "btnCancelCtl")))
                         .Replace("{target}", "500 400"));
@@ -81,9 +81,11 @@ namespace museIniEditor.Tests
                 timer.Interval = 1000;
                 timer.Tick += (s, e) =>
                 {
-                    // The user clicks the first base colour of Mono's colour dialog, then OK.
-                    timer.Stop();
+                    // Once the colour dialog is up, the user clicks its first base colour, then OK.
                     Form colorDlg = Application.OpenForms.Cast<Form>().Last();
+                    if (colorDlg == dlg)
+                        return;
+                    timer.Stop();
                     Control first = colorDlg.Controls.Cast<Control>().Single(c => c.Controls.Count > 0)
                         .Controls.Cast<Control>().Where(c => c.GetType().Name == "SmallColorControl")
                         .OrderBy(c => c.Top).ThenBy(c => c.Left).First();

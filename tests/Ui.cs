@@ -18,7 +18,8 @@ namespace museIniEditor.Tests
     {
         /// <summary>
         /// Runs the action on a new STA thread and rethrows what it threw, or what a window's event
-        /// handler threw on that thread.
+        /// handler threw on that thread. A window left open by input that went astray fails the
+        /// test after half a minute instead of holding up the run.
         /// </summary>
         public static void Run(Action action)
         {
@@ -32,8 +33,10 @@ namespace museIniEditor.Tests
                 finally { Application.ThreadException -= onThreadException; }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            if (!thread.Join(TimeSpan.FromSeconds(30)))
+                throw new TimeoutException("The window did not close.");
             if (error != null)
                 throw new TargetInvocationException(error);
         }
