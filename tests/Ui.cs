@@ -45,9 +45,9 @@ namespace museIniEditor.Tests
         /// Starts xdotool with the given commands and returns at once, so the caller's message
         /// loop keeps running while the input arrives.
         /// </summary>
-        public static Process Xdotool(string commands)
+        public static void Xdotool(string commands)
         {
-            return Process.Start(new ProcessStartInfo("xdotool", commands) { UseShellExecute = false });
+            Process.Start(new ProcessStartInfo("xdotool", commands) { UseShellExecute = false });
         }
 
         /// <summary>
