@@ -73,9 +73,10 @@ namespace museIniEditor
             }
             if (callback != null)
             {
+                System.Drawing.Point position = Control.MousePosition;
                 MARSHALHOOKSTRUCT mouseStruct;
-                mouseStruct.xpos = Control.MousePosition.X;
-                mouseStruct.ypos = Control.MousePosition.Y;
+                mouseStruct.xpos = position.X;
+                mouseStruct.ypos = position.Y;
                 callback(mouseStruct);
             }
             return !installed;
