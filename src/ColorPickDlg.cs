@@ -275,6 +275,8 @@ namespace museIniEditor
         #region MouseHook Event
         // Mouse Globalhook definition
         private MouseGlobalHook mouseHook = new MouseGlobalHook();
+        // The eyedropper cursor, made at each drag start and released when the form closes.
+        private Cursor dropCursor;
         /// <summary>
         /// Runs for every global mouse move while the hook is installed, including moves outside
         /// this window. It copies the single screen pixel under the cursor and shows it as the live
@@ -282,18 +284,21 @@ namespace museIniEditor
         /// </summary>
         private void mouseHook_MouseMove(MouseGlobalHook.MARSHALHOOKSTRUCT mouseStruct)
         {
-            Bitmap bitmap = new Bitmap(1, 1);
-            Int32 mousepos_wk_x;
-            Int32 mousepos_wk_y;
-            //マウスカーソルのスクリーン座標を取得
-            mousepos_wk_x = mouseStruct.xpos;
-            mousepos_wk_y = mouseStruct.ypos;
-            //スクリーン座標、取得範囲(1x1)。コピー先（0x0）、コピー範囲（1x1）
-            Graphics.FromImage(bitmap).CopyFromScreen(new Point(mousepos_wk_x, mousepos_wk_y), new Point(0, 0), new Size(1, 1));
-            Color captureColor = bitmap.GetPixel(0, 0);
-            SpuitColorCtl.BackColor = captureColor;
-            txtSpuitColorCtl.BackColor = captureColor;
-            txtSpuitColorCtl.ForeColor = RvsColor(captureColor);
+            using (Bitmap bitmap = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                Int32 mousepos_wk_x;
+                Int32 mousepos_wk_y;
+                //マウスカーソルのスクリーン座標を取得
+                mousepos_wk_x = mouseStruct.xpos;
+                mousepos_wk_y = mouseStruct.ypos;
+                //スクリーン座標、取得範囲(1x1)。コピー先（0x0）、コピー範囲（1x1）
+                graphics.CopyFromScreen(new Point(mousepos_wk_x, mousepos_wk_y), new Point(0, 0), new Size(1, 1));
+                Color captureColor = bitmap.GetPixel(0, 0);
+                SpuitColorCtl.BackColor = captureColor;
+                txtSpuitColorCtl.BackColor = captureColor;
+                txtSpuitColorCtl.ForeColor = RvsColor(captureColor);
+            }
         }
         private void mouseHook_MiddleButtonUp(MouseGlobalHook.MARSHALHOOKSTRUCT mouseStruct)
         {
@@ -375,8 +380,8 @@ namespace museIniEditor
             SPCurStnCtl.BackgroundImage = null;
             // The eyedropper cursor is loaded from resource bytes, because a Cursor needs a stream
             // rather than a byte array.
-            System.IO.MemoryStream stream = new System.IO.MemoryStream(global::museIniEditor.Properties.Resources.SPCurs);
-            Cursor dropCursor = new Cursor(stream);
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream(global::museIniEditor.Properties.Resources.SPCurs))
+                dropCursor = new Cursor(stream);
             this.Cursor = dropCursor;
             SpuitColorCtl.Visible = true;
             OriginalColorCtl.Visible = true;
@@ -405,6 +410,7 @@ namespace museIniEditor
         private void ColorPickDlg_FormClosed(object sender, FormClosedEventArgs e)
         {
             mouseHook.Uninstall();
+            dropCursor?.Dispose();
         }
 
         #endregion
