@@ -255,7 +255,7 @@ namespace museIniEditor
         {
             this.Left = m_DlgPos.X;
             this.Top = m_DlgPos.Y;
-            this.Text = "Color PickUp " + "(" + m_Header + ")";
+            this.Text = "Color PickUp (" + m_Header + ")";
             SPCurStnCtl.BackgroundImage = global::museIniEditor.Properties.Resources.SPCurImg;
             SPCurStnCtl.BackgroundImageLayout = ImageLayout.Center;
             SPCurStnCtl.BackColor = System.Drawing.SystemColors.Control;
@@ -287,13 +287,8 @@ namespace museIniEditor
             using (Bitmap bitmap = new Bitmap(1, 1))
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
-                Int32 mousepos_wk_x;
-                Int32 mousepos_wk_y;
-                //マウスカーソルのスクリーン座標を取得
-                mousepos_wk_x = mouseStruct.xpos;
-                mousepos_wk_y = mouseStruct.ypos;
                 //スクリーン座標、取得範囲(1x1)。コピー先（0x0）、コピー範囲（1x1）
-                graphics.CopyFromScreen(new Point(mousepos_wk_x, mousepos_wk_y), new Point(0, 0), new Size(1, 1));
+                graphics.CopyFromScreen(new Point(mouseStruct.xpos, mouseStruct.ypos), new Point(0, 0), new Size(1, 1));
                 Color captureColor = bitmap.GetPixel(0, 0);
                 SpuitColorCtl.BackColor = captureColor;
                 txtSpuitColorCtl.BackColor = captureColor;

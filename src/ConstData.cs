@@ -30,8 +30,7 @@ namespace museIniEditor
                 // makes the Version constructor throw during deserialization.
                 if (value != null)
                 {
-                    Version v = new Version(value);
-                    ExeVersion = v;
+                    ExeVersion = new Version(value);
                 }
             }
         }
