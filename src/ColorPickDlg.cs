@@ -17,15 +17,15 @@ namespace museIniEditor
         private System.Windows.Forms.Label SpuitInfoCtl;
         private System.Windows.Forms.Button btnCancelCtl;
         private ColorDialog colorSelDlg;
-        private System.Windows.Forms.PictureBox SPCurStnCtl;
+        private System.Windows.Forms.PictureBox SPCurBoxCtl;
         private System.Windows.Forms.PictureBox SpuitColorCtl;
         private System.Windows.Forms.PictureBox OriginalColorCtl;
         private System.Windows.Forms.Label txtSpuitColorCtl;
         private System.Windows.Forms.Label txtOriginalColorCtl;
-        #region selter
+        #region Type
         /// <summary>
         /// The values fall in groups: 1–3 are the peak LED, 11–15 are meter 1 and 21–25 are meter
-        /// 2. initColorParette picks a palette by these names, so a new member also needs a case
+        /// 2. initColorPalette picks a palette by these names, so a new member also needs a case
         /// there.
         /// </summary>
         public enum ColorPickItemEnum
@@ -77,7 +77,7 @@ namespace museIniEditor
         /// <summary>
         /// Display label for an item. An item not listed here gets an empty string.
         /// </summary>
-        string isItem(ColorPickItemEnum item)
+        string itemLabel(ColorPickItemEnum item)
         {
             switch (item)
             {
@@ -160,7 +160,7 @@ namespace museIniEditor
         /// needed because the slots hold Win32 COLORREF values, which are in BGR order rather than
         /// ARGB.
         /// </summary>
-        private void initColorParette(ColorPickItemEnum mode, ref ColorDialog colorDlgCtl, Color currentColor)
+        private void initColorPalette(ColorPickItemEnum mode, ref ColorDialog colorDlgCtl, Color currentColor)
         {
             colorDlgCtl.Color = currentColor;
             colorDlgCtl.FullOpen = true;/*Allways Full Dialog*/
@@ -256,9 +256,9 @@ namespace museIniEditor
             this.Left = m_DlgPos.X;
             this.Top = m_DlgPos.Y;
             this.Text = "Color PickUp (" + m_Header + ")";
-            SPCurStnCtl.BackgroundImage = global::museIniEditor.Properties.Resources.SPCurImg;
-            SPCurStnCtl.BackgroundImageLayout = ImageLayout.Center;
-            SPCurStnCtl.BackColor = System.Drawing.SystemColors.Control;
+            SPCurBoxCtl.BackgroundImage = global::museIniEditor.Properties.Resources.SPCurImg;
+            SPCurBoxCtl.BackgroundImageLayout = ImageLayout.Center;
+            SPCurBoxCtl.BackColor = System.Drawing.SystemColors.Control;
             SpuitInfoCtl.Text = "Drag Cursor to Pick Color";
             // The previews stay hidden until an eyedropper drag starts.
             SpuitColorCtl.Visible     = false;
@@ -339,7 +339,7 @@ namespace museIniEditor
         private void btnColorDlgCtl_Click(object sender, EventArgs e)
         {
             ColorDialog dlg = new ColorDialog();
-            initColorParette(m_Item, ref dlg, m_Color);
+            initColorPalette(m_Item, ref dlg, m_Color);
             if (dlg.ShowDialog() != DialogResult.OK)
             {
                 this.DialogResult = DialogResult.Cancel;
@@ -371,8 +371,8 @@ namespace museIniEditor
             mouseHook.RightButtonUp += new MouseGlobalHook.MouseHookCallback(mouseHook_RightButtonUp);
             mouseHook.Install();
             //Display Spuit Cursor
-            SPCurStnCtl.BackgroundImage.Dispose();
-            SPCurStnCtl.BackgroundImage = null;
+            SPCurBoxCtl.BackgroundImage.Dispose();
+            SPCurBoxCtl.BackgroundImage = null;
             // The eyedropper cursor is loaded from resource bytes, because a Cursor needs a stream
             // rather than a byte array.
             using (System.IO.MemoryStream stream = new System.IO.MemoryStream(global::museIniEditor.Properties.Resources.SPCurs))
@@ -425,12 +425,12 @@ namespace museIniEditor
             this.SpuitInfoCtl = new System.Windows.Forms.Label();
             this.btnCancelCtl = new System.Windows.Forms.Button();
             this.colorSelDlg = new System.Windows.Forms.ColorDialog();
-            this.SPCurStnCtl = new System.Windows.Forms.PictureBox();
+            this.SPCurBoxCtl = new System.Windows.Forms.PictureBox();
             this.SpuitColorCtl = new System.Windows.Forms.PictureBox();
             this.OriginalColorCtl = new System.Windows.Forms.PictureBox();
             this.txtSpuitColorCtl = new System.Windows.Forms.Label();
             this.txtOriginalColorCtl = new System.Windows.Forms.Label();
-            ((System.ComponentModel.ISupportInitialize)(this.SPCurStnCtl)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SPCurBoxCtl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SpuitColorCtl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.OriginalColorCtl)).BeginInit();
             this.SuspendLayout();
@@ -470,16 +470,16 @@ namespace museIniEditor
             this.btnCancelCtl.UseVisualStyleBackColor = true;
             this.btnCancelCtl.Click += new System.EventHandler(this.btnCancelCtl_Click);
             // 
-            // SPCurStnCtl
+            // SPCurBoxCtl
             // 
-            this.SPCurStnCtl.Location = new System.Drawing.Point(7, 37);
-            this.SPCurStnCtl.Margin = new System.Windows.Forms.Padding(0);
-            this.SPCurStnCtl.Name = "SPCurStnCtl";
-            this.SPCurStnCtl.Size = new System.Drawing.Size(20, 20);
-            this.SPCurStnCtl.TabIndex = 19;
-            this.SPCurStnCtl.TabStop = false;
-            this.SPCurStnCtl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SPCurBoxCtl_MouseDown);
-            this.SPCurStnCtl.MouseUp += new System.Windows.Forms.MouseEventHandler(this.SPCurBoxCtl_MouseUp);
+            this.SPCurBoxCtl.Location = new System.Drawing.Point(7, 37);
+            this.SPCurBoxCtl.Margin = new System.Windows.Forms.Padding(0);
+            this.SPCurBoxCtl.Name = "SPCurBoxCtl";
+            this.SPCurBoxCtl.Size = new System.Drawing.Size(20, 20);
+            this.SPCurBoxCtl.TabIndex = 19;
+            this.SPCurBoxCtl.TabStop = false;
+            this.SPCurBoxCtl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SPCurBoxCtl_MouseDown);
+            this.SPCurBoxCtl.MouseUp += new System.Windows.Forms.MouseEventHandler(this.SPCurBoxCtl_MouseUp);
             // 
             // SpuitColorCtl
             // 
@@ -536,7 +536,7 @@ namespace museIniEditor
             this.Controls.Add(this.btnCancelCtl);
             this.Controls.Add(this.SpuitInfoCtl);
             this.Controls.Add(this.btnColorDlgCtl);
-            this.Controls.Add(this.SPCurStnCtl);
+            this.Controls.Add(this.SPCurBoxCtl);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(2);
@@ -546,7 +546,7 @@ namespace museIniEditor
             this.Text = "Color Select";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ColorPickDlg_FormClosed);
             this.Shown += new System.EventHandler(this.ColorPickDlg_Shown);
-            ((System.ComponentModel.ISupportInitialize)(this.SPCurStnCtl)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SPCurBoxCtl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.SpuitColorCtl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.OriginalColorCtl)).EndInit();
             this.ResumeLayout(false);

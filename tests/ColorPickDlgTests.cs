@@ -31,7 +31,7 @@ namespace museIniEditor.Tests
                     dlg.m_Color = Original;
                     dlg.m_DlgPos = new Point(50, 50);
                     dlg.Shown += (s, e) => Ui.Xdotool("sleep 1 " + input
-                        .Replace("{box}", Point(Ui.Field<Control>(dlg, "SPCurStnCtl")))
+                        .Replace("{box}", Point(Ui.Field<Control>(dlg, "SPCurBoxCtl")))
                         .Replace("{cancel}", Point(Ui.Field<Control>(dlg, "btnCancelCtl")))
                         .Replace("{target}", "500 400"));
                     dlg.ShowDialog();
@@ -125,7 +125,7 @@ namespace museIniEditor.Tests
             foreach (var expected in expectedFirst)
             {
                 object[] args = { expected.Item, new ColorDialog(), current };
-                Ui.Call(new ColorPickDlg(), "initColorParette", args);
+                Ui.Call(new ColorPickDlg(), "initColorPalette", args);
                 int[] custom = ((ColorDialog)args[1]).CustomColors;
 
                 Assert.Equal(16, custom.Length);
